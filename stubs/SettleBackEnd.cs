@@ -43,7 +43,7 @@ namespace HSUCF.Communication
                     break;
                 case 576851:
                     SetIndexFile(request);
-                    rows = indexFiles.Take(0);
+                    rows = Enumerable.Empty<Dictionary<string, object>>();
                     break;
                 case 576861:
                     string[] prodtaNos = request.GetStr("str_value").Split(',');

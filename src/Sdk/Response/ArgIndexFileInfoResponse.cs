@@ -10,7 +10,7 @@ namespace PELVORIO.Plugins.SettleUfpArg.HT.Sdk.Response
     {
         public ArgIndexFileInfoResponse()
         {
-            ArgIndexFileInfos = new List<Model.IndexFileInfo>();
+            ArgIndexFileInfos = new List<IndexFileInfo>();
         }
 
         public List<IndexFileInfo> ArgIndexFileInfos { get; private set; }
